@@ -1,0 +1,32 @@
+using UnityEngine;
+public partial class CameraControll : MonoBehaviour
+{
+
+
+	void Start ()
+	{ 
+		newTransform = transform;
+	}
+
+	public static void SetTarget(GameObject go)
+	{
+		ObjectTarget = go;
+	}
+	
+	public void Update ()
+	{
+		if(ObjectTarget)
+		{
+			targetTransform = ObjectTarget.transform;
+			// The offset is in world axes, so the camera stays behind on world -Z and does not
+			// swing round when the car turns.
+			newTransform.position = new Vector3(targetTransform.position.x , targetTransform.position.y + height , targetTransform.position.z - distanceBehind );
+			// Each frame it closes a fraction of the gap (deltaTime times locSpeed), so it eases
+			// in rather than snapping.
+			transform.position = Vector3.Lerp(transform.position,newTransform.position, Time.deltaTime * locSpeed);
+			newTransform.rotation = Quaternion.Euler(Pitch , 0 , 0);
+			transform.rotation = Quaternion.Lerp(transform.rotation,newTransform.rotation, Time.deltaTime * rotSpeed);
+		}
+		
+	}
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+using UnityEngine.Networking;
+
+public partial class HoverCart : MonoBehaviour
+{
+
+	void Awake ()
+	{
+		rb = GetComponent<Rigidbody>();
+	}
+	void Hover(){
+		RaycastHit hit;
+		if (Physics.Raycast(new Vector3 (transform.position.x,transform.position.y, transform.position.z), Vector3.down, out hit)) {
+			Debug.DrawRay (transform.position, Vector3.down, Color.yellow);
+			GroundAlt = hit.point.y;
+		}
+
+		Vector3 d = new Vector3 (rb.transform.position.x, GroundAlt + HoverAlt, rb.transform.position.z);
+		transform.position = d* Time.deltaTime;
+	}
+
+	void Update ()
+	{
+		float speedMagnitude = rb.velocity.magnitude;
+		float speedNormalizeMax = speedMagnitude / (MaxSpeed/2);
+		// Clamped to 1, so both full turning and the W cutoff come at half MaxSpeed; with MaxSpeed
+		// 20, thrust stops at 10.
+		speedNormalizeMax = Mathf.Clamp(speedNormalizeMax,0,1);
+		float newRotAmount = Mathf.Lerp(0 , RotationSpeed , speedNormalizeMax);
+		if (Input.GetKey(KeyCode.W) && speedNormalizeMax < 1) 
+		{
+			rb.AddRelativeForce(Vector3.forward * CarSpeed, ForceMode.Acceleration);
+		}
+		else if (Input.GetKey(KeyCode.S)) 
+		{
+			// Reverse pushes at half the forward acceleration and has no speed cap.
+			rb.AddRelativeForce(Vector3.back * (CarSpeed/2) ,ForceMode.Acceleration);
+		}
+
+		if (Input.GetKey(KeyCode.A)) 
+		{
+			rb.AddRelativeTorque(Vector3.down * newRotAmount ,ForceMode.Acceleration);
+		}
+		else if (Input.GetKey(KeyCode.D))
+		{
+			rb.AddRelativeTorque(Vector3.up * newRotAmount , ForceMode.Acceleration);
+		}
+	}
+}
