@@ -1,7 +1,13 @@
 using UnityEngine;
 public partial class CameraControll : MonoBehaviour
 {
-
+	public float height = 5;
+	public float distanceBehind = 10;
+	public float Pitch = 20;
+	public float locSpeed = 5;
+	public float rotSpeed = 5;
+	Transform newTransform, targetTransform;
+	static GameObject ObjectTarget;
 
 	void Start ()
 	{ 

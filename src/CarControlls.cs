@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class CarControlls : MonoBehaviour 
 {
+	public float CarSpeed = 20;
+	public float MaxSpeed = 50;
+	public float ReverseFactor = 0.5f;
+	public float RotationSpeed = 5;
+	Rigidbody rb;
+
 	void Awake()
 	{
 		GetComponent<Renderer>().material.color = Random.ColorHSV();

@@ -3,6 +3,12 @@ using UnityEngine.Networking;
 
 public partial class HoverCart : MonoBehaviour
 {
+	public float CarSpeed = 15;
+	public float MaxSpeed = 20;
+	public float RotationSpeed = 5;
+	public float HoverAlt = 1;
+	float GroundAlt;
+	Rigidbody rb;
 
 	void Awake ()
 	{
