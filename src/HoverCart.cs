@@ -22,11 +22,12 @@ public partial class HoverCart : MonoBehaviour
 		}
 
 		Vector3 d = new Vector3 (rb.transform.position.x, GroundAlt + HoverAlt, rb.transform.position.z);
-		transform.position = d* Time.deltaTime;
+		transform.position = d;
 	}
 
 	void Update ()
 	{
+		Hover ();
 		float speedMagnitude = rb.velocity.magnitude;
 		float speedNormalizeMax = speedMagnitude / (MaxSpeed/2);
 		// Clamped to 1, so both full turning and the W cutoff come at half MaxSpeed; with MaxSpeed

@@ -22,6 +22,17 @@ public class Tests
 	}
 
 	[Fact]
+	public void HoverCartHoldsHoverAltAndStopsThrustAtHalfMaxSpeed ()
+	{
+		Game.Build ();
+		Rigidbody rb = Game.cart.GetComponent<Rigidbody> ();
+		rb.velocity = new Vector3 (0, 0, 10);
+		Game.Frame ("w");
+		Assert.Equal ("(5.00, 1.00, 0.00)", Game.cart.transform.position.ToString ());
+		Assert.Equal (10, rb.velocity.z);
+	}
+
+	[Fact]
 	public void CameraFollowsTheLocalCar ()
 	{
 		Game.Build ();
