@@ -11,7 +11,7 @@ public partial class CameraControll : MonoBehaviour
 
 	void Start ()
 	{ 
-		newTransform = transform;
+		newTransform = new GameObject ().transform;
 	}
 
 	public static void SetTarget(GameObject go)

@@ -37,6 +37,6 @@ public class Tests
 	{
 		Game.Build ();
 		Game.Frame ("");
-		Assert.Equal ("(0.00, 5.00, -10.00)", Game.camera.transform.position.ToString ());
+		Assert.Equal ("(0.00, 0.50, -1.00)", Game.camera.transform.position.ToString ());
 	}
 }
