@@ -25,7 +25,7 @@ public partial class HoverCart : MonoBehaviour
 		transform.position = d;
 	}
 
-	void Update ()
+	void FixedUpdate ()
 	{
 		Hover ();
 		float speedMagnitude = rb.velocity.magnitude;

@@ -26,6 +26,9 @@ public class Tests
 	{
 		Game.Build ();
 		Rigidbody rb = Game.cart.GetComponent<Rigidbody> ();
+		Game.Frame ("w");
+		Game.cart.SendMessage ("Update");
+		Assert.Equal (0.3f, rb.velocity.z, 4);
 		rb.velocity = new Vector3 (0, 0, 10);
 		Game.Frame ("w");
 		Assert.Equal ("(5.00, 1.00, 0.00)", Game.cart.transform.position.ToString ());
