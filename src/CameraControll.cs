@@ -1,5 +1,5 @@
 using UnityEngine;
-public partial class CameraControll : MonoBehaviour
+public class CameraControll : MonoBehaviour
 {
 	public float height = 5;
 	public float distanceBehind = 10;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CarControlls : MonoBehaviour 
+public class CarControlls : MonoBehaviour 
 {
 	public float CarSpeed = 20;
 	public float MaxSpeed = 50;

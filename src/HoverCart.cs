@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Networking;
 
-public partial class HoverCart : MonoBehaviour
+public class HoverCart : MonoBehaviour
 {
 	public float CarSpeed = 15;
 	public float MaxSpeed = 20;
