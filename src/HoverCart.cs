@@ -16,13 +16,12 @@ public class HoverCart : MonoBehaviour
 	}
 	void Hover(){
 		RaycastHit hit;
-		if (Physics.Raycast(new Vector3 (transform.position.x,transform.position.y, transform.position.z), Vector3.down, out hit)) {
+		if (Physics.Raycast(transform.position, Vector3.down, out hit)) {
 			Debug.DrawRay (transform.position, Vector3.down, Color.yellow);
 			GroundAlt = hit.point.y;
 		}
 
-		Vector3 d = new Vector3 (rb.transform.position.x, GroundAlt + HoverAlt, rb.transform.position.z);
-		transform.position = d;
+		transform.position = new Vector3 (rb.transform.position.x, GroundAlt + HoverAlt, rb.transform.position.z);
 	}
 
 	void FixedUpdate ()
